@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Luffarshack
+{
+    /// <summary>
+    /// Grid of Nodes, where owner 0 means free.
+    /// </summary>
+    class Board
+    {
+        public int this[int X, int Y]
+        {
+            get
+            {
+                // Outside the grid this returns -1, so LExpand stops at the edge as long as no
+                // square holds -1.
+                if (X >= 0 && X < Columns.Count() && Y >= 0 && Y < Columns[0].Count())
+                {
+                    return Columns[X][Y].owner;
+                }
+                return -1;
+            }
+            set
+            {
+                Columns[X][Y].owner = value;
+            }
+        }
+        private List<List<Node>> Columns = new List<List<Node>>();
+        private int gametype = 1;
+        /// <summary>
+        /// The outer list gets Y entries of X nodes each. The first indexer argument runs to Y-1,
+        /// and Columns[a][b] has x == b, y == a.
+        /// </summary>
+        public Board(int X, int Y)
+        {
+            for (int i = 0; i < Y; i++)
+            {
+                var column = new List<Node>();
+                for (int j = 0; j < X; j++)
+                {
+                    column.Add(new Node(j, i));
+                }
+                Columns.Add(column);
+            }
+        }
+
+        public Node nodeAt(int x, int y)
+        {
+            Console.WriteLine("Requested node at " + x + ", " + y);
+            return Columns[x][y];
+        }
+
+        public void ToConsole()
+        {
+            Columns.ForEach(x =>
+            {
+                x.ForEach(y =>
+                {
+                    Console.Write(y.owner);
+                });
+                Console.Write("\n");
+            });
+            Console.Write("\n");
+        }
+
+        /// <summary>
+        /// Longest run of equal values through (x,y) over four directions. Marks at
+        /// (3,3),(4,3),(5,3) measured from (4,3) give 1+1+1 = 3.
+        /// </summary>
+        public int Expand(int x, int y)
+        {
+            if (gametype == 1)
+            {
+                int[] lineLengths =
+                {
+                    1 + LExpand(x, y, -1, 0) + LExpand(x, y, 1, 0),
+                    1 + LExpand(x, y, 0, -1) + LExpand(x, y, 0, 1),
+                    1 + LExpand(x, y, -1, -1) + LExpand(x, y, 1, 1),
+                    1 + LExpand(x, y, -1, 1) + LExpand(x, y, 1, -1)
+                };
+
+                return lineLengths.Max();
+            }
+            return 1;
+        }
+
+        /// <summary>
+        /// Counts equal squares stepping by (dx,dy), excluding the start. Recursion depth grows
+        /// with run length.
+        /// </summary>
+        public int LExpand(int x, int y, int dx, int dy)
+        {
+            if (this[x, y] == this[x + dx, y + dy])
+            {
+                return 1 + LExpand(x + dx, y + dy, dx, dy);
+            }
+            return 0;
+        }
+
+        public int GetHeight()
+        {
+            return Columns.Count;
+        }
+
+        public int GetWidth()
+        {
+            return Columns[0].Count;
+        }
+    }
+}

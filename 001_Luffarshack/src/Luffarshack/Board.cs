@@ -32,8 +32,9 @@ namespace Luffarshack
         /// The outer list gets Y entries of X nodes each. The first indexer argument runs to Y-1,
         /// and Columns[a][b] has x == b, y == a.
         /// </summary>
-        public Board(int X, int Y)
+        public Board(int gametype, int X, int Y)
         {
+            this.gametype = gametype;
             for (int i = 0; i < Y; i++)
             {
                 var column = new List<Node>();

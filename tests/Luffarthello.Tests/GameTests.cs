@@ -15,5 +15,28 @@ namespace Luffarshack.Tests {
             Assert.Equal(0, game.Set(0, 0, 1));
             Assert.Equal(5, game.Set(4, 0, 1));
         }
+
+        [Fact]
+        public void TheBoardIsReadByXThenY() {
+            var game = new Game(1, 0, "Player", "", false);
+            game.Create(2, 15, 15, 5, false);
+            for (int x = 0; x < 15; x++) {
+                for (int y = 0; y < 15; y++) {
+                    if (x != 3 || y != 9) game.Set(x, y, 1);
+                }
+            }
+            Node node = game.Get();
+            Assert.Equal(new[] { 3, 9 }, new[] { node.x, node.y });
+            for (int x = 0; x < 15; x++) {
+                for (int y = 0; y < 15; y++) {
+                    Assert.Equal(x == 3 && y == 9 ? 2 : 1, game.board[x, y]);
+                }
+            }
+
+            game.Create(2, 10, 15, 5, false);
+            Assert.Equal(1, game.Set(3, 12, 1));
+            Assert.Equal(1, game.Set(9, 14, 1));
+            Assert.Equal(-1, game.Set(12, 3, 1));
+        }
     }
 }

@@ -15,22 +15,22 @@ namespace Luffarshack
             {
                 // Outside the grid this returns -1, so LExpand stops at the edge as long as no
                 // square holds -1.
-                if (X >= 0 && X < Columns.Count() && Y >= 0 && Y < Columns[0].Count())
+                if (X >= 0 && X < Columns[0].Count() && Y >= 0 && Y < Columns.Count())
                 {
-                    return Columns[X][Y].owner;
+                    return Columns[Y][X].owner;
                 }
                 return -1;
             }
             set
             {
-                Columns[X][Y].owner = value;
+                Columns[Y][X].owner = value;
             }
         }
         private List<List<Node>> Columns = new List<List<Node>>();
         private int gametype = 1;
         /// <summary>
-        /// The outer list gets Y entries of X nodes each. The first indexer argument runs to Y-1,
-        /// and Columns[a][b] has x == b, y == a.
+        /// The outer list gets Y entries of X nodes each: Columns[y][x] is the node at (x, y), and
+        /// the first indexer argument runs to X-1.
         /// </summary>
         public Board(int gametype, int X, int Y)
         {
@@ -49,7 +49,7 @@ namespace Luffarshack
         public Node nodeAt(int x, int y)
         {
             Console.WriteLine("Requested node at " + x + ", " + y);
-            return Columns[x][y];
+            return Columns[y][x];
         }
 
         public void ToConsole()

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using Xunit;
 
 namespace Luffarshack.Tests {
@@ -17,15 +19,20 @@ namespace Luffarshack.Tests {
         }
 
         [Fact]
-        public void TheBoardIsReadByXThenY() {
+        public void TheRandomAITakesTheLastFreeSquareReadByXThenY() {
             var game = new Game(1, 0, "Player", "", false);
-            game.Create(2, 15, 15, 5, false);
+            game.Create(2, 15, 15, 5, true);
             for (int x = 0; x < 15; x++) {
                 for (int y = 0; y < 15; y++) {
                     if (x != 3 || y != 9) game.Set(x, y, 1);
                 }
             }
+            TextWriter console = Console.Out;
+            var output = new StringWriter();
+            Console.SetOut(output);
             Node node = game.Get();
+            Console.SetOut(console);
+            Assert.Contains("Random AI: Rolling...", output.ToString());
             Assert.Equal(new[] { 3, 9 }, new[] { node.x, node.y });
             for (int x = 0; x < 15; x++) {
                 for (int y = 0; y < 15; y++) {

@@ -14,11 +14,11 @@ namespace Luffarshack
 
         public AIHandler(int type, Board board, int towin, bool debugmsg)
         {
-            if (type == 1)
-                aitype = 1;
+            aitype = type;
 
             int lookahead = 5;
             AIMinimax.Initialize(board, towin, lookahead, debugmsg);
+            AIPurerand.Initialize(board, towin, lookahead, debugmsg);
             if (debugmsg)
                 Console.WriteLine("AI Loaded");
         }
@@ -29,14 +29,7 @@ namespace Luffarshack
                 case 1:
                     return AIMinimax.GetNext(board);
                 case 2:
-                    // Repeats until it finds a square with value 0. With no free square left, this
-                    // loop never ends.
-                    do
-                    {
-                        coords[0] = random.Next(board.GetWidth());
-                        coords[1] = random.Next(board.GetHeight());
-                    } while (board[coords[0], coords[1]] != 0);
-                    return board.nodeAt(coords[0], coords[1]);
+                    return AIPurerand.GetNext(board);
                 default:
                     do
                     {

@@ -8,7 +8,7 @@ namespace Luffarshack {
         const int size = 15;
         Button[,] squares = new Button[size, size];
         Game game;
-        int aitype;
+        int opponent;
         int moves;
 
         public Luffarthello() {
@@ -27,22 +27,30 @@ namespace Luffarshack {
         }
 
         /// <summary>
-        /// The two network choices play over Network, the others against the AI.
+        /// The two network choices play over Network, the others against the AI. A game that can't
+        /// be made shows the Error dialog and leaves no game.
         /// </summary>
         private void btnStart_Click(object sender, EventArgs e) {
-            int choice = comboOpponent.SelectedIndex;
-            aitype = choice == 1 ? 1 : 2;
-            game = new Game(1, choice >= 2 ? 1 : 0, textName.Text, textIP.Text, choice == 2);
+            opponent = comboOpponent.SelectedIndex;
+            game = null;
+            try {
+                game = new Game(1, opponent >= 2 ? 1 : 0, textName.Text, textIP.Text, opponent == 2);
+            } catch (Exception) {
+                new Error().ShowDialog(this);
+                return;
+            }
             Reset();
         }
 
         /// <summary>
-        /// Starts a new board on the same game, so a network game keeps its connection.
+        /// Starts a new board on the same game, so a network game keeps its connection. The host
+        /// moves first, so the joiner waits for its move.
         /// </summary>
         public void Reset() {
-            game.Create(aitype, size, size, 5, checkDebug.Checked);
+            game.Create(opponent == 1 ? 1 : 2, size, size, 5, checkDebug.Checked);
             foreach (Button square in squares) square.Text = "";
             moves = 0;
+            if (opponent == 3) Answer();
         }
 
         private void Square_Click(int x, int y) {
@@ -63,6 +71,10 @@ namespace Luffarshack {
         /// The AI or the network player answers with a move of player 2.
         /// </summary>
         private void Answer() {
+            // Shows the last move before Get blocks: under Mono the paint reaches the screen only
+            // through the message loop.
+            Refresh();
+            Application.DoEvents();
             Node node = game.Get();
             Mark(node.x, node.y, "O");
             if (game.board.Expand(node.x, node.y) >= 5) {

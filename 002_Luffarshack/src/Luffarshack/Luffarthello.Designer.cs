@@ -1,11 +1,7 @@
-using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Luffarshack {
     public partial class Luffarthello : Form {
-        private IContainer components = null;
-
         private Label labelName;
         private TextBox textName;
         private Label labelIP;
@@ -13,13 +9,6 @@ namespace Luffarshack {
         private ComboBox comboOpponent;
         private CheckBox checkDebug;
         private Button btnStart;
-
-        protected override void Dispose(bool disposing) {
-            if (disposing && (components != null)) {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #region Windows Form Designer generated code
 

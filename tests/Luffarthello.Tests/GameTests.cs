@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using LuffarshackAI;
 using Xunit;
 
 namespace Luffarshack.Tests {
@@ -44,6 +45,15 @@ namespace Luffarshack.Tests {
             Assert.Equal(1, game.Set(3, 12, 1));
             Assert.Equal(1, game.Set(9, 14, 1));
             Assert.Equal(-1, game.Set(12, 3, 1));
+        }
+
+        [Fact]
+        public void MinimaxFollowsARunLeftFromTheRightEdge() {
+            var game = new Game(1, 0, "Player", "", false);
+            game.Create(1, 15, 15, 5, false);
+            game.Set(14, 3, 1);
+            game.Set(13, 3, 1);
+            Assert.Equal(10, AIMinimax.minimax(game.board, game.board.nodeAt(14, 3), 0));
         }
     }
 }

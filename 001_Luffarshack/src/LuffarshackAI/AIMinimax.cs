@@ -19,13 +19,17 @@ namespace LuffarshackAI
 
         static int turn = 2;
 
+        static int[] dx = { 1, 1, 0, -1, -1, -1, 0, 1 };
+
+        static int[] dy = { 0, 1, 1, 1, 0, -1, -1, -1 };
+
         public static void Initialize(Board board, int ToWin, int LookAhead, bool debug)
         {
             // Debug output is switched on here whatever the debug argument says.
             debugmsg = true;
-            int lookaheadDepth = LookAhead;
+            lookahead = LookAhead;
             if (debugmsg)
-                Console.WriteLine("Minimaxing AI initialized with a lookahead of " + lookaheadDepth);
+                Console.WriteLine("Minimaxing AI initialized with a lookahead of " + lookahead);
         }
 
         public static int minimax(Board board, Node node, int depth)
@@ -36,13 +40,14 @@ namespace LuffarshackAI
             }
             else
             {
-                // Alternates turn: 1 becomes 2 and 2 becomes 1. Depth 0 always starts with 2.
-                turn = turn % 2 + 1;
+                // Alternates turn with the depth: odd depths take 1 and even depths 2, whatever deeper
+                // calls left in turn. Depth 0 always starts with 2.
+                turn = 2 - depth % 2;
             }
 
             if (depth == lookahead)
             {
-                getHeuristic(node);
+                return getHeuristic(node);
             }
 
             // Turn 1 minimises from 100000, the other maximises from -100000. With no qualifying
@@ -52,9 +57,9 @@ namespace LuffarshackAI
                 int value = 100000;
                 for (int i = 0; i < 8; i++)
                 {
-                    if (board[node.x + 1, node.y] == node.owner)
+                    if (board[node.x + dx[i], node.y + dy[i]] == node.owner)
                     {
-                        value = Math.Min(value, minimax(board, board.nodeAt(node.x + 1, node.y), depth + 1));
+                        value = Math.Min(value, minimax(board, board.nodeAt(node.x + dx[i], node.y + dy[i]), depth + 1));
                     }
                 }
                 return value;
@@ -64,9 +69,9 @@ namespace LuffarshackAI
                 int value = -100000;
                 for (int i = 0; i < 8; i++)
                 {
-                    if (board[node.x + 1, node.y] == node.owner)
+                    if (board[node.x + dx[i], node.y + dy[i]] == node.owner)
                     {
-                        value = Math.Max(value, minimax(board, board.nodeAt(node.x + 1, node.y), depth + 1));
+                        value = Math.Max(value, minimax(board, board.nodeAt(node.x + dx[i], node.y + dy[i]), depth + 1));
                     }
                 }
                 return value;

@@ -10,6 +10,8 @@ namespace LuffarshackAI {
         static int lookahead = 5;
         static int owner = 2;
         static int turn = 2;
+        static int[] dx = { 1, 1, 0, -1, -1, -1, 0, 1 };
+        static int[] dy = { 0, 1, 1, 1, 0, -1, -1, -1 };
 
         public static void Initialize(Board board, int ToWin, int LookAhead, bool debug) {
             // Debug output is always on here, whatever the debug argument says.
@@ -27,7 +29,7 @@ namespace LuffarshackAI {
             if (depth == 0) {
                 turn = 2;
             } else {
-                turn = turn % 2 + 1;
+                turn = 2 - depth % 2;
             }            
             
             if (depth == lookahead) return getHeuristic(node);
@@ -35,15 +37,15 @@ namespace LuffarshackAI {
             if (turn == 1) {
                 int rectangle = 100000;
                 for (int i = 0; i < 8; i++) {
-                    if (board[node.x + 1, node.y] == node.owner)
-                        rectangle = Math.Min(rectangle, minimax(board, board.nodeAt(node.x + 1, node.y), depth + 1));
+                    if (board[node.x + dx[i], node.y + dy[i]] == node.owner)
+                        rectangle = Math.Min(rectangle, minimax(board, board.nodeAt(node.x + dx[i], node.y + dy[i]), depth + 1));
                 }
                 return rectangle;
             } else {
                 int rectangle = -100000;
                 for (int i = 0; i < 8; i++) {
-                    if (board[node.x + 1, node.y] == node.owner)
-                        rectangle = Math.Max(rectangle, minimax(board, board.nodeAt(node.x + 1, node.y), depth + 1));                    
+                    if (board[node.x + dx[i], node.y + dy[i]] == node.owner)
+                        rectangle = Math.Max(rectangle, minimax(board, board.nodeAt(node.x + dx[i], node.y + dy[i]), depth + 1));                    
                 }
                 return rectangle;
             }            

@@ -8,6 +8,7 @@ namespace LuffarshackAI {
         static int y = -1;
         static bool debugmsg = false;
         static int lookahead = 5;
+        static Random random = new Random();
 
         /// <summary>
         /// Caches the width and height. GetNext assumes every later board has this size.
@@ -41,7 +42,6 @@ namespace LuffarshackAI {
         /// Next(max) yields 0 to max-1, so every index fits the board.
         /// </summary>
         private static int GetRandom(int max) {
-            Random random = new Random();
             int returned = random.Next(max);
             return returned;
         }

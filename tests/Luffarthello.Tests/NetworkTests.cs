@@ -2,6 +2,7 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Luffarshack.Tests {
@@ -15,11 +16,14 @@ namespace Luffarshack.Tests {
             return new[] { move.Result.x, move.Result.y };
         }
 
+        static bool Hosting() {
+            return IPGlobalProperties.GetIPGlobalProperties().GetActiveUdpListeners().Any(endpoint => endpoint.Port == 9050);
+        }
+
         [Fact]
         public void NamesAndMovesCrossBetweenHostAndJoiner() {
             Task<Game> hosting = Task.Run(() => new Game(1, 1, "Host", "", true));
-            Assert.True(SpinWait.SpinUntil(() => IPGlobalProperties.GetIPGlobalProperties()
-                .GetActiveUdpListeners().Any(endpoint => endpoint.Port == 9050), wait));
+            Assert.True(SpinWait.SpinUntil(Hosting, wait));
             Task<Game> joining = Task.Run(() => new Game(1, 1, "Joiner", "127.0.0.1", false));
             Assert.True(hosting.Wait(wait) && joining.Wait(wait));
             Game host = hosting.Result, joiner = joining.Result;
@@ -32,6 +36,27 @@ namespace Luffarshack.Tests {
             Assert.Equal(new[] { 4, 11 }, Received(joiner));
             joiner.Set(6, 2, 1);
             Assert.Equal(new[] { 6, 2 }, Received(host));
+            host.Close();
+        }
+
+        [Fact]
+        public void StartingTheNextGameFreesTheHostsPort() {
+            using (var window = new Luffarthello()) {
+                window.Show();
+                var opponent = (ComboBox)window.Controls.Find("comboOpponent", true)[0];
+                var start = (Button)window.Controls.Find("btnStart", true)[0];
+                opponent.SelectedIndex = 2;
+                Task<Game> joining = Task.Run(() => {
+                    SpinWait.SpinUntil(Hosting, wait);
+                    return new Game(1, 1, "Joiner", "127.0.0.1", false);
+                });
+                start.PerformClick();
+                Assert.True(joining.Wait(wait));
+                Assert.Equal("Player", joining.Result.opponentname);
+                opponent.SelectedIndex = 0;
+                start.PerformClick();
+                Assert.False(Hosting());
+            }
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Luffarshack
         {
             //Skapa sockets 
             //Hämta lokal IP
-            string myIP = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList[0].ToString();
+            string myIP = Array.Find(System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList, address => address.AddressFamily == AddressFamily.InterNetwork).ToString();
             prep(myIP);
             server.Bind(ipep); // Starta lyssning på socketn
 

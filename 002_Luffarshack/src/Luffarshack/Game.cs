@@ -49,6 +49,13 @@ namespace Luffarshack {
         }
 
         /// <summary>
+        /// Ends a network game's link, so a new game can host on the same port.
+        /// </summary>
+        public void Close() {
+            if (multiplayer) network.close();
+        }
+
+        /// <summary>
         /// Returns -1 off the board and 0 on an occupied cell. Otherwise the move is sent to the
         /// peer before Expand runs.
         /// </summary>

@@ -28,10 +28,11 @@ namespace Luffarshack {
 
         /// <summary>
         /// The two network choices play over Network, the others against the AI. A game that can't
-        /// be made shows the Error dialog and leaves no game.
+        /// be made shows the Error dialog and leaves no game. The last game's link is closed first.
         /// </summary>
         private void btnStart_Click(object sender, EventArgs e) {
             opponent = comboOpponent.SelectedIndex;
+            if (game != null) game.Close();
             game = null;
             try {
                 game = new Game(1, opponent >= 2 ? 1 : 0, textName.Text, textIP.Text, opponent == 2);

@@ -13,14 +13,14 @@ namespace Luffarshack {
         private EndPoint Remote;
 
         /// <summary>
-        /// Binds to the first address of this host, then blocks until any datagram arrives,
+        /// Binds to the first IPv4 address of this host, then blocks until any datagram arrives,
         /// normally the joiner's "ehlo". ReceiveFrom sets Remote to the sender, and all later sends
         /// go there.
         /// </summary>
         public int host() {
             string hostName = Dns.GetHostName();
             IPHostEntry IPhost = Dns.GetHostEntry(hostName);
-            string myIP = IPhost.AddressList[0].ToString();
+            string myIP = IPhost.AddressList.First(address => address.AddressFamily == AddressFamily.InterNetwork).ToString();
 
             this.prep(myIP);
 
@@ -62,6 +62,13 @@ namespace Luffarshack {
             data = Encoding.ASCII.GetBytes(name);
             server.SendTo(data, data.Length, SocketFlags.None, Remote);
             return 1;
+        }
+
+        /// <summary>
+        /// Frees the socket, and with it the host's port for the next game.
+        /// </summary>
+        public void close() {
+            server.Close();
         }
 
         /// <summary>

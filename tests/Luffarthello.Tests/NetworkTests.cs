@@ -43,18 +43,17 @@ namespace Luffarshack.Tests {
         public void StartingTheNextGameFreesTheHostsPort() {
             using (var window = new Luffarthello()) {
                 window.Show();
-                var opponent = (ComboBox)window.Controls.Find("comboOpponent", true)[0];
-                var start = (Button)window.Controls.Find("btnStart", true)[0];
+                var opponent = (ComboBox)WindowTests.Find(window, "comboOpponent");
                 opponent.SelectedIndex = 2;
                 Task<Game> joining = Task.Run(() => {
                     SpinWait.SpinUntil(Hosting, wait);
                     return new Game(1, 1, "Joiner", "127.0.0.1", false);
                 });
-                start.PerformClick();
+                WindowTests.Click(window, "btnStart");
                 Assert.True(joining.Wait(wait));
                 Assert.Equal("Player", joining.Result.opponentname);
                 opponent.SelectedIndex = 0;
-                start.PerformClick();
+                WindowTests.Click(window, "btnStart");
                 Assert.False(Hosting());
             }
         }

@@ -8,11 +8,11 @@ using Xunit;
 namespace Luffarshack.Tests {
     public class WindowTests {
 
-        static Control Find(Control parent, string name) {
+        internal static Control Find(Control parent, string name) {
             return parent.Controls.Find(name, true)[0];
         }
 
-        static void Click(Control parent, string name) {
+        internal static void Click(Control parent, string name) {
             ((Button)Find(parent, name)).PerformClick();
         }
 

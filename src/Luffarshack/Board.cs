@@ -15,21 +15,21 @@ namespace Luffarshack
             {
                 // Outside the grid this returns -1, so LExpand stops at the edge as long as no
                 // square holds -1.
-                if (X >= 0 && X < Columns[0].Count() && Y >= 0 && Y < Columns.Count())
+                if (X >= 0 && X < Rows[0].Count() && Y >= 0 && Y < Rows.Count())
                 {
-                    return Columns[Y][X].owner;
+                    return Rows[Y][X].owner;
                 }
                 return -1;
             }
             set
             {
-                Columns[Y][X].owner = value;
+                Rows[Y][X].owner = value;
             }
         }
-        private List<List<Node>> Columns = new List<List<Node>>();
+        private List<List<Node>> Rows = new List<List<Node>>();
         private int gametype = 1;
         /// <summary>
-        /// The outer list gets Y entries of X nodes each: Columns[y][x] is the node at (x, y), and
+        /// The outer list gets Y entries of X nodes each: Rows[y][x] is the node at (x, y), and
         /// the first indexer argument runs to X-1.
         /// </summary>
         public Board(int gametype, int X, int Y)
@@ -37,28 +37,28 @@ namespace Luffarshack
             this.gametype = gametype;
             for (int i = 0; i < Y; i++)
             {
-                var column = new List<Node>();
+                var row = new List<Node>();
                 for (int j = 0; j < X; j++)
                 {
-                    column.Add(new Node(j, i));
+                    row.Add(new Node(j, i));
                 }
-                Columns.Add(column);
+                Rows.Add(row);
             }
         }
 
         public Node nodeAt(int x, int y)
         {
             Console.WriteLine("Requested node at " + x + ", " + y);
-            return Columns[y][x];
+            return Rows[y][x];
         }
 
         public void ToConsole()
         {
-            Columns.ForEach(x =>
+            Rows.ForEach(row =>
             {
-                x.ForEach(y =>
+                row.ForEach(node =>
                 {
-                    Console.Write(y.owner);
+                    Console.Write(node.owner);
                 });
                 Console.Write("\n");
             });
@@ -101,12 +101,12 @@ namespace Luffarshack
 
         public int GetHeight()
         {
-            return Columns.Count;
+            return Rows.Count;
         }
 
         public int GetWidth()
         {
-            return Columns[0].Count;
+            return Rows[0].Count;
         }
     }
 }

@@ -35,19 +35,19 @@ namespace LuffarshackAI {
             if (depth == lookahead) return getHeuristic(node);
            
             if (turn == 1) {
-                int rectangle = 100000;
+                int value = 100000;
                 for (int i = 0; i < 8; i++) {
                     if (board[node.x + dx[i], node.y + dy[i]] == node.owner)
-                        rectangle = Math.Min(rectangle, minimax(board, board.nodeAt(node.x + dx[i], node.y + dy[i]), depth + 1));
+                        value = Math.Min(value, minimax(board, board.nodeAt(node.x + dx[i], node.y + dy[i]), depth + 1));
                 }
-                return rectangle;
+                return value;
             } else {
-                int rectangle = -100000;
+                int value = -100000;
                 for (int i = 0; i < 8; i++) {
                     if (board[node.x + dx[i], node.y + dy[i]] == node.owner)
-                        rectangle = Math.Max(rectangle, minimax(board, board.nodeAt(node.x + dx[i], node.y + dy[i]), depth + 1));                    
+                        value = Math.Max(value, minimax(board, board.nodeAt(node.x + dx[i], node.y + dy[i]), depth + 1));                    
                 }
-                return rectangle;
+                return value;
             }            
         }
 

@@ -27,13 +27,12 @@ namespace Luffarshack {
         /// then sends. This way each receive matches the peer's send.
         /// </summary>
         private string Connect(string playername, string ip, bool host) {
-            int test;
             if (host) {
-                test = network.host();
+                network.host();
                 network.sendname(playername);
                 return network.getname();
             } else {
-                test = network.join(ip);
+                network.join(ip);
                 string opponentname = network.getname();
                 network.sendname(playername);
                 return opponentname;
@@ -74,7 +73,7 @@ namespace Luffarshack {
 
         public Node Get() {
             if (multiplayer) {
-                int[] position = new int[2];
+                int[] position;
                 // Discards received positions that are off the board or on a filled cell. Remote
                 // moves are always stored as player 2.
                 do {
@@ -83,8 +82,7 @@ namespace Luffarshack {
                     || position[0] >= board.GetWidth() || position[1] >= board.GetHeight()
                     || board[position[0], position[1]] != 0);
                 board[position[0], position[1]] = 2;
-                Node newnode = board.nodeAt(position[0], position[1]);
-                return newnode;
+                return board.nodeAt(position[0], position[1]);
             } else {
                 // AI moves are also stored as player 2.
                 Node newnode = ai.getmove(board);

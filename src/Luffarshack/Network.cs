@@ -26,8 +26,8 @@ namespace Luffarshack {
 
             server.Bind(ipep);
             sender = new IPEndPoint(IPAddress.Any, 0);
-            Remote = (EndPoint)(sender);
-            int recv = server.ReceiveFrom(data, ref Remote);
+            Remote = sender;
+            server.ReceiveFrom(data, ref Remote);
 
             return 1;
         }
@@ -44,7 +44,7 @@ namespace Luffarshack {
             server.SendTo(data, data.Length, SocketFlags.None, ipep);
 
             sender = new IPEndPoint(IPAddress.Any, 0);
-            Remote = (EndPoint)(sender);
+            Remote = sender;
             return 1;
         }
 
@@ -58,7 +58,6 @@ namespace Luffarshack {
         }
 
         public int sendname(string name) {
-            data = new byte[1024];
             data = Encoding.ASCII.GetBytes(name);
             server.SendTo(data, data.Length, SocketFlags.None, Remote);
             return 1;
@@ -75,8 +74,6 @@ namespace Luffarshack {
         /// Wire format is "x,y", for example (3,7) becomes "3,7".
         /// </summary>
         public int send(int x, int y) {
-            data = new byte[1024];
-            
             string position = Convert.ToString(x) + "," + Convert.ToString(y);
 
             data = Encoding.ASCII.GetBytes(position);
@@ -89,9 +86,7 @@ namespace Luffarshack {
             int recv = server.ReceiveFrom(data, ref Remote);
             string position = Encoding.ASCII.GetString(data, 0, recv);
 
-            int[] returnarray = decode(position);
-
-            return returnarray;
+            return decode(position);
 
         }
 

@@ -42,8 +42,7 @@ namespace LuffarshackAI {
         /// Next(max) yields 0 to max-1, so every index fits the board.
         /// </summary>
         private static int GetRandom(int max) {
-            int returned = random.Next(max);
-            return returned;
+            return random.Next(max);
         }
 
 

@@ -7,14 +7,14 @@ namespace Luffarshack {
         private bool multiplayer;
         public string opponentname;
 
-        int game = 0;
+        int gametype = 0;
 
         /// <summary>
         /// Only players == 1 opens a network link, and the constructor blocks until names are
         /// exchanged. Any other value leaves multiplayer false, so moves come from the AI.
         /// </summary>
         public Game(int gametype, int players, string playername, string ip, bool host) {
-            game = gametype;
+            this.gametype = gametype;
             if (players == 1) {
                 network = new Network();
                 opponentname = Connect(playername, ip, host);
@@ -42,7 +42,7 @@ namespace Luffarshack {
         public bool Create(int aitype, int boardx, int boardy, int condition, bool debug) {
 
 
-            board = new Board(game, boardx, boardy);
+            board = new Board(gametype, boardx, boardy);
             ai = new AIHandler(aitype, board, condition, debug);
             return true;
         }
